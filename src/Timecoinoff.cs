@@ -22,7 +22,7 @@ public class Timecoinoff : MonoBehaviour
             autocoins.gameObject.SetActive(true);
             yield return new WaitForSeconds(2f);
             autocoins.gameObject.SetActive(false);
-            autocoins.transform.position = new Vector2(Random.Range(-200, -200), 32);
+            autocoins.transform.position = new Vector2(Random.Range(-200f, 200f), 32);
         }
     }
 }

@@ -96,9 +96,6 @@ namespace UnityEngine
         // Both ends can come out.
         public static float Range(float min, float max) =>
             min + (float)((max - min) * (source.Next(int.MaxValue) / (double)(int.MaxValue - 1)));
-
-        // The upper end never comes out; equal ends give that value.
-        public static int Range(int min, int max) => min >= max ? min : source.Next(min, max);
     }
 
     public static class Application

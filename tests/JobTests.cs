@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using Xunit;
 
@@ -115,6 +116,7 @@ public class JobTests
     public void TimedCoinsHideShowAndMoveAgainAndAgain()
     {
         var coins = new[] { scene.Get<Timecoinoff>().autocoins, scene.Get<Timecoinoff2>().autocoins2, scene.Get<Timecoinoff3>().autocoins3 };
+        var firstCoinsX = new HashSet<float>();
         for (int time = 1; time <= 30; time++)
         {
             scene.Press("wait 1");
@@ -125,8 +127,10 @@ public class JobTests
                 if (time % (hidden + 2) != 0) continue;
                 Assert.InRange(coin.transform.position.x, -200, 200);
                 Assert.Equal(32, coin.transform.position.y);
+                if (hidden == 1) firstCoinsX.Add(coin.transform.position.x);
             }
         }
+        Assert.True(firstCoinsX.Count > 1);
     }
 
     [Fact]
